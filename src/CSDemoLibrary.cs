@@ -20,7 +20,7 @@ namespace CSDemoLibrary
         {
             // The native function pointer arrives as a 32-bit value, so the address must fit in 32
             // bits.
-            IntPtr pointer = new IntPtr(callbackPointer);
+            IntPtr pointer = unchecked((IntPtr)(UInt32)callbackPointer);
 
             // The native function must match NativeCallback, taking an int and a UTF-16 string,
             // and stay valid until Process returns.
